@@ -54,7 +54,7 @@ namespace Torritix.Obviria.Update
             get
             {
                 // Performance is important, please do not reference collection object.
-                return _Value == ExtensibleApplyResultCode.Success || _Value == ExtensibleApplyResultCode.RequiresReboot || _Value == ExtensibleApplyResultCode.RebootingSystem;
+                return _Value == ExtensibleApplyResultCode.Succeeded || _Value == ExtensibleApplyResultCode.RequiresReboot || _Value == ExtensibleApplyResultCode.RebootingSystem;
             }
         }
 
