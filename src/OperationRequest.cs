@@ -1,7 +1,7 @@
 /*
  * Base request for an operation. It carries the calling application's info and an invocation name,
  * which the constructor's documentation describes as selecting the handling type. KnownType lets
- * UpdatesApplyRequest travel wherever OperationRequest is declared. ApplicationName and
+ * UpdatesApplyRequest and DriverRestoreRequest travel wherever OperationRequest is declared. ApplicationName and
  * ApplicationVersion are read-only conveniences that return an empty string when ApplicationInfo
  * is null, and they are not serialized themselves.
  */
@@ -13,7 +13,7 @@ namespace Torritix.Obviria.Update
     /// Encapsulates the request for an operation executed by the Update library.
     /// </summary>
     [System.Serializable]
-    [DataContract(Name = "OperationRequest"), KnownType(typeof(UpdatesApplyRequest))]
+    [DataContract(Name = "OperationRequest"), KnownType(typeof(UpdatesApplyRequest)), KnownType(typeof(DriverRestoreRequest))]
     public class OperationRequest
     {
         /// <summary>
