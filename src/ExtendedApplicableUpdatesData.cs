@@ -381,6 +381,7 @@ namespace Torritix.Obviria.Update
         /// </summary>
         public ExtendedApplicableUpdatesData()
         {
+            ExtendedResults = new Dictionary<String, Object>();
         }
 
         /// <summary>

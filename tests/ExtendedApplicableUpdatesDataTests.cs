@@ -72,6 +72,17 @@ namespace Torritix.Obviria.Update.Tests
             Assert.False(unset.GetIsBKCCompliant());
         }
 
+        [Fact]
+        public void ABagMadeWithTheConstructorKeepsWhatIsSet()
+        {
+            var scan = new ExtendedApplicableUpdatesData();
+            scan.SetScanResultCode(ScanReturnCodes.VALID_RESULT);
+            scan.AddFailedCatalog("a.cab");
+
+            Assert.Equal(ScanReturnCodes.VALID_RESULT, scan.GetReturnCode());
+            Assert.Equal(new[] { "a.cab" }, scan.GetFailedCatalogList());
+        }
+
         private static TorritixUpdatePackageInfo ReadPackage(string json)
         {
             using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(json)))
