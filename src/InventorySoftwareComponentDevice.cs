@@ -17,7 +17,7 @@ namespace Torritix.Obviria.Update
         /// <summary>
         /// Gets the Software Component Class ID of the device.
         /// </summary>
-        [DataMember(Name = "softwareComponentClassID ")]
+        [DataMember(Name = "softwareComponentClassID")]
         public string SoftwareComponentClassID { get; protected set; }
         
         #region Constructors

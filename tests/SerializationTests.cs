@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Text;
 using System.Xml.Serialization;
 using Xunit;
 
@@ -85,6 +87,15 @@ namespace Torritix.Obviria.Update.Tests
             var pci = Assert.IsType<InventoryPciDevice>(read.Inventory.DeviceList[1]);
             Assert.Equal("8086", pci.VendorId);
             Assert.Equal(ComponentType.Driver, pci.Application.Single().ComponentType);
+        }
+
+        [Fact]
+        public void SoftwareComponentDeviceWritesItsClassIdUnderThePlainName()
+        {
+            var stream = new MemoryStream();
+            new DataContractSerializer(typeof(InventoryDevice)).WriteObject(stream, new InventorySoftwareComponentDevice("{CLSID}", "Software", new List<InventoryApplication>()));
+
+            Assert.Contains("<softwareComponentClassID>{CLSID}</softwareComponentClassID>", Encoding.UTF8.GetString(stream.ToArray()));
         }
 
         [Fact]
