@@ -97,7 +97,7 @@ namespace Torritix.Obviria.Update
             if (this.Driver == null)
             {
                 var comparand2 = obj as IsvDevice;
-                return comparand2 != null && comparand2.Name == this.Name && comparand2.ComponentId == ComponentId;
+                return comparand2 != null && comparand2.Name == this.Name && comparand2.ComponentId == ComponentId && comparand2.Driver == null;
             }
 
             var comparand = obj as IsvDevice;

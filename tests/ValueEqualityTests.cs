@@ -18,14 +18,15 @@ namespace Torritix.Obviria.Update.Tests
         }
 
         [Fact]
-        public void IsvDeviceComparesDriverOnlyWhenItHasOne()
+        public void IsvDeviceComparesNameIdAndDriver()
         {
             var withoutDriver = new IsvDevice(1, "Device", null, new TorritixUpdatePackageInfo[0]);
             var withDriver = new IsvDevice(1, "Device", new IsvDriver("drv", "1.0"), null);
             var dictionary = new Dictionary<IsvDevice, string> { { withDriver, "value" } };
 
-            Assert.Equal(withoutDriver, withDriver);
+            Assert.NotEqual(withoutDriver, withDriver);
             Assert.NotEqual(withDriver, withoutDriver);
+            Assert.Equal(withoutDriver, new IsvDevice(1, "Device", null, null));
             Assert.True(dictionary.ContainsKey(new IsvDevice(1, "Device", new IsvDriver("drv", "1.0"), null)));
             Assert.False(dictionary.ContainsKey(new IsvDevice(1, "Device", new IsvDriver("drv", "2.0"), null)));
             Assert.NotEqual(new IsvDevice(2, "Device", null, null), withoutDriver);
