@@ -46,7 +46,7 @@ namespace Torritix.Obviria.Update
 		/// <exclude/>
 		public override int GetHashCode()
 		{
-			return _Value.GetHashCode();
+			return _Value?.GetHashCode() ?? 0;
 		}
 
 		/// <exclude/>
