@@ -94,7 +94,7 @@ namespace Torritix.Obviria.Update
         public override int GetHashCode()
         {
             // Hashes the original text, consistent with Equals comparing that text.
-            return _Value.GetHashCode();
+            return _Value?.GetHashCode() ?? 0;
         }
 
         public override bool Equals(object obj)
@@ -117,9 +117,9 @@ namespace Torritix.Obviria.Update
 
         /// <summary>
         /// Splits on '-'. "en" gives one part and an empty country, "en-US" gives two parts with
-        /// "US" checked for upper case, and "en-US-x" has three parts and is rejected. Length is
-        /// never checked, so "eng" passes. char.IsLower and char.IsUpper also accept non-ASCII
-        /// letters.
+        /// "US" checked for upper case, and "en-US-x" has three parts and is rejected. Each part
+        /// must be two letters long, so "eng" throws. char.IsLower and char.IsUpper also accept
+        /// non-ASCII letters.
         /// </summary>
         private static void Parse(string value, out string languageCode, out string countryCode)
         {
@@ -132,7 +132,7 @@ namespace Torritix.Obviria.Update
                 case 2:
                     // Every character of the country part must be upper case, so "en-us" or
                     // "en-U1" throws.
-                    if (!languageInfo[1].All(char.IsUpper))
+                    if (languageInfo[1].Length != 2 || !languageInfo[1].All(char.IsUpper))
                     {
                         throw new ArgumentException(String.Format(FORMAT_ERROR_TEMPLATE, value));
                     }
@@ -144,7 +144,7 @@ namespace Torritix.Obviria.Update
 
             // Runs after the switch, so the language part is checked whether or not a country is
             // present.
-            if(!languageInfo[0].All(char.IsLower))
+            if(languageInfo[0].Length != 2 || !languageInfo[0].All(char.IsLower))
             {
                 throw new ArgumentException(String.Format(FORMAT_ERROR_TEMPLATE, value));                
             }
