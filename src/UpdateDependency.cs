@@ -109,6 +109,11 @@ namespace Torritix.Obviria.Update
         /// <returns>True if both the list are equal, false otherwise.</returns>
         private static bool IsListEqual(List<Guid> requested, List<Guid> scanned)
         {
+            if (requested == null && scanned == null)
+            {
+                return true;
+            }
+
             if (requested == null || scanned == null || requested.Count != scanned.Count)
             {
                 return false;
