@@ -389,7 +389,7 @@ namespace Torritix.Obviria.Update
         /// </summary>
         public static ExtendedApplicableUpdatesData CreateEmptyExtendedApplicableUpdatesData()
         {
-            return new ExtendedApplicableUpdatesData { PdkUpdates = new List<TorritixUpdatePackageInfo>(), ExtendedResults = new Dictionary<string, object>() };
+            return new ExtendedApplicableUpdatesData { PdkUpdates = new List<TorritixUpdatePackageInfo>() };
         }
 
         /// <summary>
