@@ -69,14 +69,14 @@ namespace Torritix.Obviria.Update
                 requiredByHash = TorritixUpdatePackageInfo.CombineHashCode(arrItem.ToArray());
             }
 
-            int rootsHasHash = 0;
+            int rootsHash = 0;
             if (this.Roots != null && this.Roots.Any())
             {
                 var arrItem = from item in this.Roots select item.ToString();
-                rootsHasHash = TorritixUpdatePackageInfo.CombineHashCode(arrItem.ToArray());
+                rootsHash = TorritixUpdatePackageInfo.CombineHashCode(arrItem.ToArray());
             }
 
-            return TorritixUpdatePackageInfo.CombineHashCode(requiresHash, requiredByHash, rootsHasHash);
+            return TorritixUpdatePackageInfo.CombineHashCode(requiresHash, requiredByHash, rootsHash);
         }
 
         /// <summary>
