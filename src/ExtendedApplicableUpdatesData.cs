@@ -307,7 +307,7 @@ namespace Torritix.Obviria.Update
             uint value = (uint)flags;
             if (ExtendedResults?.TryGetValue(SCAN_AUX_RETURN_FLAGS, out bitflags) ?? false)
             {
-                return (((uint)bitflags & value) != 0 ? true : false);
+                return ((uint)bitflags & value) != 0;
             }
             return false;
         }

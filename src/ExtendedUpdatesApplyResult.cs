@@ -100,7 +100,7 @@ namespace Torritix.Obviria.Update
             var legacyList = ConvertToLegacyResultList(this.UpdateComponentApplyResultList);
             // The legacy result gets the converted list in the same order and the current reboot
             // flag passed as a plain bool.
-            return new UpdatesApplyResult(legacyList, (base.IsRebootRequired == true));
+            return new UpdatesApplyResult(legacyList, IsRebootRequired);
         }
 
     }

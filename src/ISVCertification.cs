@@ -65,7 +65,7 @@ namespace Torritix.Obviria.Update
             var other = obj as ISVCertification;
             
             // A reference match returns true at once, without walking the products.
-            if (obj == (object)this)
+            if (obj == this)
             {
                 return true;
             }

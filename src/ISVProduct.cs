@@ -86,7 +86,7 @@ namespace Torritix.Obviria.Update
 
             // A reference match returns true at once, before the type test and the field
             // comparisons.
-            if (obj == (object)this)
+            if (obj == this)
             {
                 return true;
             }

@@ -36,7 +36,7 @@ namespace Torritix.Obviria.Update
             // The detail's type name must equal this class's full name exactly. Any other fault
             // type, or a non-fault exception, gives false.
             var isInvalidDriverException = innerException is FaultException<ExceptionDetail> &&
-                ((System.ServiceModel.FaultException<System.ServiceModel.ExceptionDetail>)(innerException)).Detail.Type.Equals(typeof(InvalidDriverPackageException).FullName);
+                ((FaultException<ExceptionDetail>)innerException).Detail.Type.Equals(typeof(InvalidDriverPackageException).FullName);
             
             if(isInvalidDriverException)
             {

@@ -117,7 +117,7 @@ namespace Torritix.Obviria.Update
         public override string ToString()
         {
             // Uses LanguageValue's implicit conversion to string, so English prints as "en".
-            return (string)_Value;
+            return _Value;
         }
 
         public static bool operator == (Language left, Language right)

@@ -173,7 +173,7 @@ namespace Torritix.Obviria.Update
         /// <returns>String representation of the object.</returns>
         public override string ToString()
         {
-            var downloadCompletion = this.TotalBytesToDownload > 0 ? ((float)this.BytesDownloaded / (float)this.TotalBytesToDownload) : 0.0f;
+            var downloadCompletion = this.TotalBytesToDownload > 0 ? ((float)this.BytesDownloaded / this.TotalBytesToDownload) : 0.0f;
             return string.Format("{{{0}}} {1} -> {2} ({3:0.000} ~ {4:0.000}) -> {5} ({6:000} / {7:000}) | ({8:N} B / {9:N} B = {10:0.000})", this.OperationId, this.Owner, this.Stage, this.StageCompletion, this.Completion, this.ItemName, this.CurrentItem, this.TotalItem, this.BytesDownloaded, this.TotalBytesToDownload, downloadCompletion);
         }
     }
